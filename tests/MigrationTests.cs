@@ -100,5 +100,18 @@ namespace DeluxeNET.Tests
             MigrateTo(db.Context, Migration.InitialDatabase);
             Assert.Empty(TablesOf(db.Context));
         }
+
+        [Fact]
+        public void ScriptHoldsTheWholeChain()
+        {
+            using var db = new TestDatabase("j6");
+            var migrator = db.Context.GetService<IMigrator>();
+
+            foreach (var options in new[] { MigrationsSqlGenerationOptions.Default, MigrationsSqlGenerationOptions.Idempotent })
+            {
+                var script = migrator.GenerateScript(options: options);
+                Assert.All(db.Context.Database.GetMigrations(), id => Assert.Contains($"VALUES ('{id}'", script));
+            }
+        }
     }
 }
