@@ -61,14 +61,16 @@ namespace DeluxeNET.Tests
         public void RowsSurviveEachUpgradeStep()
         {
             using var db = new TestDatabase("j2");
-            MigrateTo(db.Context, Id(db.Context, "heartbeatData"));
+            var start = Id(db.Context, "heartbeatData");
+            var nullFlag = Id(db.Context, "FixHeartbeatAddNullProperty");
+            MigrateTo(db.Context, start);
             AddHeartbeatRows(db.Context);
 
             var all = db.Context.Database.GetMigrations().ToList();
-            foreach (var migration in all.Skip(all.IndexOf(Id(db.Context, "heartbeatData")) + 1))
+            foreach (var migration in all.Skip(all.IndexOf(start) + 1))
             {
                 MigrateTo(db.Context, migration);
-                if (migration == Id(db.Context, "FixHeartbeatAddNullProperty"))
+                if (migration == nullFlag)
                     Assert.Equal(new[] { false, false, false },
                         db.Context.Database.SqlQuery<bool>($"SELECT IsRoomInstanceNull AS Value FROM Heartbeats").ToList());
             }
