@@ -3,7 +3,8 @@
  * again, while also recording the whole data model as it stands after that change. Up runs when
  * the migration is applied and Down when the database is rolled back past it. BuildTargetModel
  * never touches the database. Entity Framework Core reads it as the model this step leaves behind
- * and compares it with the current model classes to work out the next schema change. The
+ * when it turns these operations into SQL; the next schema change is worked out by comparing the
+ * model classes with AppDbContextModelSnapshot, not with this model. The
  * relationships near the end use entity types and keys declared earlier by name, so each name
  * there must match a property recorded above it.
  */
