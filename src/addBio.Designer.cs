@@ -33,7 +33,7 @@ namespace DeluxeNET.Migrations
                         .HasColumnType("bigint")
                         .HasAnnotation("Relational:JsonPropertyName", "Id");
 
-                    MySqlPropertyBuilderExtensions.UseMySqlIdentityColumn<long>(b.Property<long>("Id"));
+                    MySqlPropertyBuilderExtensions.UseMySqlIdentityColumn(b.Property<long>("Id"));
 
                     b.Property<long>("accountId")
                         .HasColumnType("bigint")
@@ -68,7 +68,7 @@ namespace DeluxeNET.Migrations
                         .ValueGeneratedOnAdd()
                         .HasColumnType("bigint");
 
-                    MySqlPropertyBuilderExtensions.UseMySqlIdentityColumn<long>(b.Property<long>("Id"));
+                    MySqlPropertyBuilderExtensions.UseMySqlIdentityColumn(b.Property<long>("Id"));
 
                     b.Property<string>("AppVersion")
                         .IsRequired()
@@ -125,7 +125,7 @@ namespace DeluxeNET.Migrations
                         .HasColumnType("bigint")
                         .HasAnnotation("Relational:JsonPropertyName", "RoomId");
 
-                    MySqlPropertyBuilderExtensions.UseMySqlIdentityColumn<long>(b.Property<long>("RoomId"));
+                    MySqlPropertyBuilderExtensions.UseMySqlIdentityColumn(b.Property<long>("RoomId"));
 
                     b.Property<int>("Accessibility")
                         .HasColumnType("int")
@@ -265,7 +265,7 @@ namespace DeluxeNET.Migrations
                         .HasColumnType("bigint")
                         .HasAnnotation("Relational:JsonPropertyName", "roomInstanceId");
 
-                    MySqlPropertyBuilderExtensions.UseMySqlIdentityColumn<long>(b.Property<long>("RoomInstanceId"));
+                    MySqlPropertyBuilderExtensions.UseMySqlIdentityColumn(b.Property<long>("RoomInstanceId"));
 
                     b.Property<bool>("IsFull")
                         .HasColumnType("tinyint(1)")
@@ -338,7 +338,7 @@ namespace DeluxeNET.Migrations
                         .ValueGeneratedOnAdd()
                         .HasColumnType("bigint");
 
-                    MySqlPropertyBuilderExtensions.UseMySqlIdentityColumn<long>(b.Property<long>("Id"));
+                    MySqlPropertyBuilderExtensions.UseMySqlIdentityColumn(b.Property<long>("Id"));
 
                     b.Property<int>("AccountId")
                         .HasColumnType("int")
@@ -372,7 +372,7 @@ namespace DeluxeNET.Migrations
                         .ValueGeneratedOnAdd()
                         .HasColumnType("bigint");
 
-                    MySqlPropertyBuilderExtensions.UseMySqlIdentityColumn<long>(b.Property<long>("Id"));
+                    MySqlPropertyBuilderExtensions.UseMySqlIdentityColumn(b.Property<long>("Id"));
 
                     b.Property<int>("CheerCount")
                         .HasColumnType("int")
@@ -412,7 +412,7 @@ namespace DeluxeNET.Migrations
                         .HasColumnType("int")
                         .HasAnnotation("Relational:JsonPropertyName", "SubRoomId");
 
-                    MySqlPropertyBuilderExtensions.UseMySqlIdentityColumn<int>(b.Property<int>("SubRoomId"));
+                    MySqlPropertyBuilderExtensions.UseMySqlIdentityColumn(b.Property<int>("SubRoomId"));
 
                     b.Property<int>("Accessibility")
                         .HasColumnType("int")
@@ -456,7 +456,7 @@ namespace DeluxeNET.Migrations
                         .ValueGeneratedOnAdd()
                         .HasColumnType("bigint");
 
-                    MySqlPropertyBuilderExtensions.UseMySqlIdentityColumn<long>(b.Property<long>("Id"));
+                    MySqlPropertyBuilderExtensions.UseMySqlIdentityColumn(b.Property<long>("Id"));
 
                     b.Property<DateTime>("CreatedAt")
                         .HasColumnType("datetime(6)")
@@ -518,7 +518,7 @@ namespace DeluxeNET.Migrations
                         .HasColumnType("bigint")
                         .HasAnnotation("Relational:JsonPropertyName", "accountId");
 
-                    MySqlPropertyBuilderExtensions.UseMySqlIdentityColumn<long>(b.Property<long>("accountId"));
+                    MySqlPropertyBuilderExtensions.UseMySqlIdentityColumn(b.Property<long>("accountId"));
 
                     b.Property<string>("bannerImage")
                         .IsRequired()
@@ -582,7 +582,7 @@ namespace DeluxeNET.Migrations
                         .HasColumnType("bigint")
                         .HasAnnotation("Relational:JsonPropertyName", "Id");
 
-                    MySqlPropertyBuilderExtensions.UseMySqlIdentityColumn<long>(b.Property<long>("Id"));
+                    MySqlPropertyBuilderExtensions.UseMySqlIdentityColumn(b.Property<long>("Id"));
 
                     b.Property<string>("FaceFeatures")
                         .IsRequired()
@@ -621,7 +621,7 @@ namespace DeluxeNET.Migrations
                         .HasColumnType("bigint")
                         .HasAnnotation("Relational:JsonPropertyName", "Id");
 
-                    MySqlPropertyBuilderExtensions.UseMySqlIdentityColumn<long>(b.Property<long>("Id"));
+                    MySqlPropertyBuilderExtensions.UseMySqlIdentityColumn(b.Property<long>("Id"));
 
                     b.Property<int>("Level")
                         .HasColumnType("int")
@@ -648,7 +648,7 @@ namespace DeluxeNET.Migrations
                         .HasColumnType("bigint")
                         .HasAnnotation("Relational:JsonPropertyName", "Id");
 
-                    MySqlPropertyBuilderExtensions.UseMySqlIdentityColumn<long>(b.Property<long>("Id"));
+                    MySqlPropertyBuilderExtensions.UseMySqlIdentityColumn(b.Property<long>("Id"));
 
                     b.Property<int>("CheerCreative")
                         .HasColumnType("int")
@@ -703,7 +703,7 @@ namespace DeluxeNET.Migrations
                         .HasColumnType("bigint")
                         .HasAnnotation("Relational:JsonPropertyName", "Id");
 
-                    MySqlPropertyBuilderExtensions.UseMySqlIdentityColumn<long>(b.Property<long>("Id"));
+                    MySqlPropertyBuilderExtensions.UseMySqlIdentityColumn(b.Property<long>("Id"));
 
                     b.Property<string>("Key")
                         .IsRequired()
